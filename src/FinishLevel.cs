@@ -80,7 +80,7 @@ namespace MoreMountains.CorgiEngine
 			// stage.
 			GameManager.Instance.SetPoints(0);
 
-			if (stageCount < allStageCount)
+			if (SceneManager.GetActiveScene().buildIndex - 2 <= allStageCount)
             {
 				if (LevelManager.Instance != null)
 				{
@@ -94,6 +94,7 @@ namespace MoreMountains.CorgiEngine
 					LoadingSceneManager.LoadScene("Stage_" + (SceneManager.GetActiveScene().buildIndex - 1));
 					Debug.Log("finish level - loadingscene");
 				}
+				admobInterstitial.Instance.showIntertitial();
 			}
             else
             {
@@ -101,8 +102,6 @@ namespace MoreMountains.CorgiEngine
 				// nothing and coins are not counted twice.
 				GotToMainMenu();
 			}
-			
-			admobInterstitial.Instance.showIntertitial();
 		}
 		public virtual void GotToMainMenu()
 		{
@@ -117,9 +116,9 @@ namespace MoreMountains.CorgiEngine
 					DataManager.instance.addStage(SceneManager.GetActiveScene().buildIndex + 1);
 				}
 
-				DataManager.instance.SaveGameData(true);
 				DataManager.instance.resetDeadStage();
 				DataManager.instance.resetKillStage();
+				DataManager.instance.SaveGameData(true);
 			}
 			GameManager.Instance.SetPoints (0);
 

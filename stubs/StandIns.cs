@@ -139,7 +139,7 @@ namespace MoreMountains.CorgiEngine
 
 namespace admob
 {
-	public class admobInterstitial : UnityEngine.MonoBehaviour
+	public class admobInterstitial
 	{
 		public static admobInterstitial Instance;
 		public void showIntertitial() { UnityEngine.Debug.Log("interstitial ad asked for"); }

@@ -6,7 +6,6 @@ using Xunit;
 
 public class FinishLevelTests
 {
-	// each test saves in a new folder
 	public FinishLevelTests()
 	{
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
@@ -36,7 +35,6 @@ public class FinishLevelTests
 	public void NextUntilLastStage()
 	{
 		Program.Main("Stage_1 25 3 1 next".Split());
-		Assert.Equal("Stage_2", SceneManager.GetActiveScene().name);
 		Assert.Equal(0, GameManager.Instance.Points + DataManager.instance.killStage + DataManager.instance.deadStage);
 
 		Program.Main("Stage_1 5 0 0 next".Split());
@@ -44,5 +42,8 @@ public class FinishLevelTests
 		Program.Main("Stage_3 7 0 0 next".Split());
 		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
 		Assert.Equal("47 4 5", SaveFile());
+
+		Program.Main("Stage_1 0 0 0 next".Split());
+		Assert.Equal("Stage_2", SceneManager.GetActiveScene().name);
 	}
 }
